@@ -34,9 +34,9 @@ namespace Javacreator
 		{
 			foreach (var fileName in Directory.GetFiles(source))
 			{
-				// Splitting on backslash alone assumes Windows paths; the last field is the file
+				// Splitting on the platform's directory separator; the last field is the file
 				// name.
-				var pathFields = fileName.Split('\\');
+				var pathFields = fileName.Split(Path.DirectorySeparatorChar);
 
 				string templateContents = File.ReadAllText(template);
 				string lastField = pathFields[pathFields.Length - 1];
@@ -51,11 +51,11 @@ namespace Javacreator
 				templateContents = templateContents.Replace("#{classname}", className);
 				// File.Create truncates any existing file of that name, so the append below writes
 				// the template into an empty file rather than after old contents.
-				using (FileStream fil = File.Create(dest + "\\" + className + ".java"))
+				using (FileStream fil = File.Create(dest + Path.DirectorySeparatorChar + className + ".java"))
 				{
 					
 				}
-				File.AppendAllText(dest + "\\" + className + ".java", templateContents);
+				File.AppendAllText(dest + Path.DirectorySeparatorChar + className + ".java", templateContents);
 				Console.WriteLine("Created " + className + ".java to " + dest + "\n");
 			}
 		}
