@@ -27,7 +27,7 @@ namespace Javacreator
 			CreateJavaFile(sourceDirectory, destination, templateFile, suffix);
 			Console.WriteLine("Work on another folder? Y/N");
 			// Only "Y" or "y" continues; any other answer ends the loop in Main.
-			return Console.ReadLine().Equals("Y",StringComparison.CurrentCultureIgnoreCase);
+			return "Y".Equals(Console.ReadLine(), StringComparison.CurrentCultureIgnoreCase);
 		}
 
 		static void CreateJavaFile(string source, string dest, string template, string suffix)
