@@ -24,6 +24,11 @@ namespace Javacreator
 			string templateFile = Console.ReadLine();
 			Console.WriteLine("Enter suffix (if none leave blank)");
 			string suffix = Console.ReadLine();
+			// Input that ends before these answers ends the program, as "N" does.
+			if (sourceDirectory == null || destination == null || templateFile == null)
+			{
+				return false;
+			}
 			CreateJavaFile(sourceDirectory, destination, templateFile, suffix);
 			Console.WriteLine("Work on another folder? Y/N");
 			// Only "Y" or "y" continues; any other answer ends the loop in Main.
